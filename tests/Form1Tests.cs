@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -36,6 +37,16 @@ namespace Auto_Shutdown_v2.Tests
         private static void Raise(object target, string method, EventArgs e)
         {
             target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(target, new object[] { e });
+        }
+
+        // Puts stubs/shutdown first on PATH, so that no run reaches the machine's own, and names a new file for it to log to.
+        private static string UseStandIn()
+        {
+            string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs"));
+            Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
+            Environment.SetEnvironmentVariable("SHUTDOWN_LOG", log);
+            return log;
         }
 
         private static void AssertAsAtStart(Form1 form)
@@ -81,9 +92,60 @@ namespace Auto_Shutdown_v2.Tests
             }
         }
 
+        [Theory]
+        [InlineData("Button1", "-s")]
+        [InlineData("Button2", "-r")]
+        [InlineData("Button3", "-l")]
+        public void ArmedButtonRunsShutdownAtTheSetTimeAndCloses(string button, string argument)
+        {
+            string log = UseStandIn();
+            using (Form1 form = Start())
+            {
+                form.TextBox1.Text = Later(2);
+                ((Button)form.Controls.Find(button, true)[0]).PerformClick();
+                Assert.False(form.Button1.Enabled || form.Button2.Enabled || form.Button3.Enabled || form.Button7.Enabled);
+                Assert.True(form.Button4.Enabled && form.Button5.Enabled && form.TextBox1.ReadOnly);
+
+                Pump(() => form.IsDisposed, 4000);
+                Assert.True(form.IsDisposed);
+            }
+            Pump(() => File.Exists(log), 3000);
+            Assert.Equal(argument, File.ReadAllText(log).Trim());
+        }
+
+        [Fact]
+        public void AbortStopsTheArmedActionAndRestoresTheControls()
+        {
+            string log = UseStandIn();
+            using (Form1 form = Start())
+            {
+                form.TextBox1.Text = Later(1);
+                form.Button1.PerformClick();
+                form.Button4.PerformClick();
+                Pump(() => false, 2500);
+                Assert.False(form.IsDisposed);
+                Assert.False(File.Exists(log));
+                AssertAsAtStart(form);
+            }
+        }
+
+        [Fact]
+        public void ButtonsArmNothingWhileTheBoxIsLeftAtZero()
+        {
+            using (Form1 form = Start())
+            {
+                form.Button1.PerformClick();
+                form.Button2.PerformClick();
+                form.Button3.PerformClick();
+                Assert.False(form.Timer2.Enabled || form.Timer3.Enabled || form.Timer4.Enabled);
+                AssertAsAtStart(form);
+            }
+        }
+
         [Fact]
         public void HideGoesToTheTrayAndADoubleClickOnTheIconBringsTheWindowBack()
         {
+            UseStandIn();
             using (Form1 form = Start())
             {
                 form.TextBox1.Text = Later(3600);
