@@ -10,6 +10,13 @@ namespace Auto_Shutdown_v2.Tests
 {
     public class Form1Tests
     {
+        // Puts stubs/shutdown first on PATH, so that no test reaches the machine's own.
+        static Form1Tests()
+        {
+            string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs"));
+            Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+        }
+
         private static Form1 Start()
         {
             var form = new Form1();
@@ -39,11 +46,9 @@ namespace Auto_Shutdown_v2.Tests
             target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(target, new object[] { e });
         }
 
-        // Puts stubs/shutdown first on PATH, so that no run reaches the machine's own, and names a new file for it to log to.
+        // Names a new file for stubs/shutdown to log to.
         private static string UseStandIn()
         {
-            string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs"));
-            Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
             string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
             Environment.SetEnvironmentVariable("SHUTDOWN_LOG", log);
             return log;
@@ -145,7 +150,6 @@ namespace Auto_Shutdown_v2.Tests
         [Fact]
         public void HideGoesToTheTrayAndADoubleClickOnTheIconBringsTheWindowBack()
         {
-            UseStandIn();
             using (Form1 form = Start())
             {
                 form.TextBox1.Text = Later(3600);
