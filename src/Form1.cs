@@ -867,9 +867,7 @@ namespace Auto_Shutdown_v2
             Timer2.Stop();
             Timer3.Stop();
             Timer4.Stop();
-            Clipboard.Clear();
-            Clipboard.SetText(Label2.Text);
-            TextBox1.Text = Clipboard.GetText();
+            TextBox1.Text = Label2.Text;
         }
 
         private void Label6_Click(object sender, EventArgs e)
