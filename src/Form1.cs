@@ -474,11 +474,11 @@ namespace Auto_Shutdown_v2
 
         private void Button1_Click(object sender, EventArgs e)
         {
-            if (Operators.CompareString(TextBox1.Text, "00:00:00", false) == 0)
+            if (TextBox1.Text == "00:00:00")
             {
                 My.MyProject.Computer.Audio.Play(Resources.Set_time, Microsoft.VisualBasic.AudioPlayMode.Background);
             }
-            else if (Operators.CompareString(TextBox1.Text, "00:00:00", false) != 0)
+            else if (TextBox1.Text != "00:00:00")
             {
                 Timer2.Start();
                 Button1.Enabled = false;
@@ -663,7 +663,7 @@ namespace Auto_Shutdown_v2
 
         private void Timer2_Tick(object sender, EventArgs e)
         {
-            if (Operators.CompareString(Label2.Text, TextBox1.Text, false) == 0)
+            if (Label2.Text == TextBox1.Text)
             {
                 Interaction.Shell("shutdown -s", AppWinStyle.MinimizedFocus, false);
                 Close();
@@ -672,11 +672,11 @@ namespace Auto_Shutdown_v2
 
         private void Button2_Click(object sender, EventArgs e)
         {
-            if (Operators.CompareString(TextBox1.Text, "00:00:00", false) == 0)
+            if (TextBox1.Text == "00:00:00")
             {
                 My.MyProject.Computer.Audio.Play(Resources.Set_time, Microsoft.VisualBasic.AudioPlayMode.Background);
             }
-            else if (Operators.CompareString(TextBox1.Text, "00:00:00", false) != 0)
+            else if (TextBox1.Text != "00:00:00")
             {
                 Timer3.Start();
                 Button1.Enabled = false;
@@ -717,7 +717,7 @@ namespace Auto_Shutdown_v2
 
         private void Timer3_Tick(object sender, EventArgs e)
         {
-            if (Operators.CompareString(Label2.Text, TextBox1.Text, false) == 0)
+            if (Label2.Text == TextBox1.Text)
             {
                 Interaction.Shell("shutdown -r", AppWinStyle.MinimizedFocus, false);
                 Close();
@@ -726,11 +726,11 @@ namespace Auto_Shutdown_v2
 
         private void Button3_Click(object sender, EventArgs e)
         {
-            if (Operators.CompareString(TextBox1.Text, "00:00:00", false) == 0)
+            if (TextBox1.Text == "00:00:00")
             {
                 My.MyProject.Computer.Audio.Play(Resources.Set_time, Microsoft.VisualBasic.AudioPlayMode.Background);
             }
-            else if (Operators.CompareString(TextBox1.Text, "00:00:00", false) != 0)
+            else if (TextBox1.Text != "00:00:00")
             {
                 Timer4.Start();
                 Button1.Enabled = false;
@@ -771,7 +771,7 @@ namespace Auto_Shutdown_v2
 
         private void Timer4_Tick(object sender, EventArgs e)
         {
-            if (Operators.CompareString(Label2.Text, TextBox1.Text, false) == 0)
+            if (Label2.Text == TextBox1.Text)
             {
                 Interaction.Shell("shutdown -l", AppWinStyle.MinimizedFocus, false);
                 Close();
