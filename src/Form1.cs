@@ -414,7 +414,7 @@ namespace Auto_Shutdown_v2
             Button4.Enabled = false;
             Button5.Enabled = false;
             NotifyIcon1.Visible = false;
-            My.MyProject.Computer.Audio.Play(Resources.Sound, Microsoft.VisualBasic.AudioPlayMode.Background);
+            My.MyProject.Computer.Audio.Play(Resources.Sound, AudioPlayMode.Background);
         }
 
         internal virtual Timer Timer1
@@ -476,7 +476,7 @@ namespace Auto_Shutdown_v2
         {
             if (TextBox1.Text == "00:00:00")
             {
-                My.MyProject.Computer.Audio.Play(Resources.Set_time, Microsoft.VisualBasic.AudioPlayMode.Background);
+                My.MyProject.Computer.Audio.Play(Resources.Set_time, AudioPlayMode.Background);
             }
             else if (TextBox1.Text != "00:00:00")
             {
@@ -488,7 +488,7 @@ namespace Auto_Shutdown_v2
                 Button5.Enabled = true;
                 Button7.Enabled = false;
                 TextBox1.ReadOnly = true;
-                My.MyProject.Computer.Audio.Play(Resources.Shutdown, Microsoft.VisualBasic.AudioPlayMode.Background);
+                My.MyProject.Computer.Audio.Play(Resources.Shutdown, AudioPlayMode.Background);
             }
         }
 
@@ -674,7 +674,7 @@ namespace Auto_Shutdown_v2
         {
             if (TextBox1.Text == "00:00:00")
             {
-                My.MyProject.Computer.Audio.Play(Resources.Set_time, Microsoft.VisualBasic.AudioPlayMode.Background);
+                My.MyProject.Computer.Audio.Play(Resources.Set_time, AudioPlayMode.Background);
             }
             else if (TextBox1.Text != "00:00:00")
             {
@@ -686,7 +686,7 @@ namespace Auto_Shutdown_v2
                 Button5.Enabled = true;
                 Button7.Enabled = false;
                 TextBox1.ReadOnly = true;
-                My.MyProject.Computer.Audio.Play(Resources.Restart, Microsoft.VisualBasic.AudioPlayMode.Background);
+                My.MyProject.Computer.Audio.Play(Resources.Restart, AudioPlayMode.Background);
             }
         }
 
@@ -728,7 +728,7 @@ namespace Auto_Shutdown_v2
         {
             if (TextBox1.Text == "00:00:00")
             {
-                My.MyProject.Computer.Audio.Play(Resources.Set_time, Microsoft.VisualBasic.AudioPlayMode.Background);
+                My.MyProject.Computer.Audio.Play(Resources.Set_time, AudioPlayMode.Background);
             }
             else if (TextBox1.Text != "00:00:00")
             {
@@ -740,7 +740,7 @@ namespace Auto_Shutdown_v2
                 Button5.Enabled = true;
                 Button7.Enabled = false;
                 TextBox1.ReadOnly = true;
-                My.MyProject.Computer.Audio.Play(Resources.Log_Off, Microsoft.VisualBasic.AudioPlayMode.Background);
+                My.MyProject.Computer.Audio.Play(Resources.Log_Off, AudioPlayMode.Background);
             }
         }
 
@@ -790,7 +790,7 @@ namespace Auto_Shutdown_v2
             Timer2.Stop();
             Timer3.Stop();
             Timer4.Stop();
-            My.MyProject.Computer.Audio.Play(Resources.Abort, Microsoft.VisualBasic.AudioPlayMode.Background);
+            My.MyProject.Computer.Audio.Play(Resources.Abort, AudioPlayMode.Background);
         }
 
         private void Button5_Click(object sender, EventArgs e)
@@ -798,7 +798,7 @@ namespace Auto_Shutdown_v2
             Hide();
             NotifyIcon1.Visible = true;
             NotifyIcon1.Text = "Double click to open Auto Shutdown v2.0";
-            My.MyProject.Computer.Audio.Play(Resources.Hidden, Microsoft.VisualBasic.AudioPlayMode.Background);
+            My.MyProject.Computer.Audio.Play(Resources.Hidden, AudioPlayMode.Background);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
